@@ -20,7 +20,7 @@ public class 开始新游戏 : MonoBehaviour
     {
         if (玩家.存档 == 0)
         {
-            玩家.数据初始化();
+            存档();
             主城数据.新玩家 = true;
             SceneManager.LoadScene(1);
             return;

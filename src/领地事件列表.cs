@@ -111,8 +111,7 @@ public class 领地事件列表 : MonoBehaviour
         // battle.
         玩家.矿场最大等级 += 事件.可建造矿场数量;
         玩家.出现矿脉 = 0;
-        // This sets the raider completion state rather than a vein one.
-        事件.流寇事件完成状态 = 1;
+        事件.矿脉事件完成状态 = 1;
         出现矿脉物体.SetActive(false);
         领地提示.text = 事件.矿脉事件结果;
     }
