@@ -72,6 +72,8 @@ public static class 宿主
     };
 
     private const BindingFlags 字段范围 = BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly;
+    // Start 与 Update 可以是私有的。
+    private const BindingFlags 消息范围 = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
     public static int 当前场景;
     // 场景的物体，和为 GameObject 字段另建的物体。
@@ -128,7 +130,7 @@ public static class 宿主
     {
         foreach (var 组件 in 启用的组件().Where(已启动.Add))
         {
-            运行(组件.GetType().GetMethod("Start", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), 组件);
+            运行(组件.GetType().GetMethod("Start", 消息范围), 组件);
         }
     }
 
@@ -145,7 +147,7 @@ public static class 宿主
         启动();
         foreach (var 组件 in 启用的组件())
         {
-            运行(组件.GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic), 组件);
+            运行(组件.GetType().GetMethod("Update", 消息范围), 组件);
         }
         if (SceneManager.待载入场景 >= 0)
         {
