@@ -8,6 +8,13 @@ namespace UnityEngine.UI
 
     public class Image : MonoBehaviour
     {
-        public float fillAmount;
+        private float 填充;
+
+        // 与引擎一样，赋入的值保持在 0 到 1 之间。
+        public float fillAmount
+        {
+            get { return 填充; }
+            set { 填充 = value < 0f ? 0f : (value > 1f ? 1f : value); }
+        }
     }
 }
