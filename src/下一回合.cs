@@ -35,7 +35,8 @@ public class 下一回合 : MonoBehaviour
     }
     /// <summary>
     /// Each stock is clamped at 0 after adding its net change. Population is settled first, so the
-    /// food check that follows uses the new population.
+    /// food check that follows uses the new population. Wood and ore are weighed against the silver
+    /// before it is settled.
     /// </summary>
     private void 回合资源结算()
     {
@@ -44,6 +45,8 @@ public class 下一回合 : MonoBehaviour
         {
             玩家.人口数 = 0;
         }
+        int 木材结算 = 回合木材结算();
+        int 矿物结算 = 回合矿物结算();
         玩家.银两数=玩家.银两数+ 回合银两结算();
         if (玩家.银两数 < 0)
         {
@@ -54,12 +57,12 @@ public class 下一回合 : MonoBehaviour
         {
             玩家.食物数 = 0;
         }
-        玩家.木材数=玩家.木材数+ 回合木材结算();
+        玩家.木材数=玩家.木材数+ 木材结算;
         if (玩家.木材数 < 0)
         {
             玩家.木材数 = 0;
         }
-        玩家.矿物数=玩家.矿物数+ 回合矿物结算();
+        玩家.矿物数=玩家.矿物数+ 矿物结算;
         if (玩家.矿物数 < 0)
         {
             玩家.矿物数 = 0;
