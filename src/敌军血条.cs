@@ -10,13 +10,13 @@ public class 敌军血条 : MonoBehaviour
     private void Start()
     {
         敌军血条图像 = GetComponent<Image>();
-        敌军血条图像.fillAmount = (float)敌军.士兵数 / (float)野战.敌军最大兵力;
+        敌军血条图像.fillAmount = 敌军.士兵数 / (float)野战.敌军最大兵力;
     }
     /// <summary>
     /// Recomputed every frame so the bar follows casualties.
     /// </summary>
     private void Update()
     {
-        敌军血条图像.fillAmount = (float)敌军.士兵数 / (float)野战.敌军最大兵力;
+        敌军血条图像.fillAmount = 敌军.士兵数 / (float)野战.敌军最大兵力;
     }
 }
