@@ -95,35 +95,35 @@ public class 事件 : MonoBehaviour
     public static int 敌军数量()
     {
         int 数量=0;
-        int 随机数;
+        int 数量上限;
         if (玩家.城池等级 == 1)
         {
             敌军.流寇();
             // At level 1 in year 0 this is Range(5, 6), which can only return 5.
             数量 = 5 + 玩家.年;
-            随机数 = 6 + 玩家.年 * 3;
-            数量 = Random.Range(数量, 随机数);
+            数量上限 = 6 + 玩家.年 * 3;
+            数量 = Random.Range(数量, 数量上限);
         }
         else if (玩家.城池等级> 1 && 玩家.城池等级 <5)
         {
             敌军.山贼();
             数量 = 5 + 玩家.年 * 3;
-            随机数 = 6 + 玩家.年 * 5;
-            数量 = Random.Range(数量, 随机数);
+            数量上限 = 6 + 玩家.年 * 5;
+            数量 = Random.Range(数量, 数量上限);
         }
         else if (玩家.城池等级 > 4 && 玩家.城池等级 < 8)
         {
             敌军.黄巾军();
             数量 = 15 + 玩家.年 * 10;
-            随机数 = 16 + 玩家.年 * 15;
-            数量 = Random.Range(数量, 随机数);
+            数量上限 = 16 + 玩家.年 * 15;
+            数量 = Random.Range(数量, 数量上限);
         }
         else if (玩家.城池等级 > 7)
         {
             敌军.士兵();
             数量 = 15 + 玩家.年 * 15;
-            随机数 = 16 + 玩家.年 * 25;
-            数量 = Random.Range(数量, 随机数);
+            数量上限 = 16 + 玩家.年 * 25;
+            数量 = Random.Range(数量, 数量上限);
         }
         return 数量;
     }

@@ -45,20 +45,20 @@ public class 军营操作 : MonoBehaviour
     public bool 招募条件()
     {
         // Each barracks level allows 400 soldiers. With zero barracks, no recruiting is possible.
-        bool 士兵数上限 = 玩家.士兵数 < 玩家.军营当前等级 * 400;
-        if (士兵数上限 == false)
+        bool 士兵未达上限 = 玩家.士兵数 < 玩家.军营当前等级 * 400;
+        if (士兵未达上限 == false)
         {
             GameObject.Find("军营内容").GetComponent<军营>().提示.text = "士兵已达上限";
         }
         // Both checks always run, so when both fail, the population message overwrites the cap
         // message.
-        bool 人口数 = 玩家.人口数 >= 1;
-        if (人口数 == false)
+        bool 人口充足 = 玩家.人口数 >= 1;
+        if (人口充足 == false)
         {
             GameObject.Find("军营内容").GetComponent<军营>().提示.text = "人口不足";
         }
 
-        return 士兵数上限 == true && 人口数 == true ? true : false;
+        return 士兵未达上限 == true && 人口充足 == true ? true : false;
     }
 
     //招募士兵消耗
