@@ -112,66 +112,46 @@ public class 下一回合 : MonoBehaviour
     }
     public int 民居人口增长()
     {
-        int 人口数;
-        人口数 = 玩家.民居当前等级 * 2;
-        return 人口数;
+        return 玩家.民居当前等级 * 2;
     }
 
 
     public int 回合银两结算()
     {
-        int 银两结算;
-        银两结算 = 回合银两收入() - 回合银两消耗();
-        return 银两结算;
+        return 回合银两收入() - 回合银两消耗();
     }
     public int 回合银两收入()
     {
-        int 银两收入 = 0;
-        银两收入 += 市场月收入();
-        return 银两收入;
+        return 市场月收入();
     }
     public int 市场月收入()
     {
-        int 市场月收入 = 玩家.市场当前等级 * 16;
-        return 市场月收入;
+        return 玩家.市场当前等级 * 16;
     }
     public int 回合银两消耗()
     {
-        int 银两消耗 = 0;
-
-        银两消耗 += 士兵银两消耗() + 民居月银两消耗() + 农田月银两消耗() + 伐木场月银两消耗() + 矿场月银两消耗();
-        return 银两消耗;
+        return 士兵银两消耗() + 民居月银两消耗() + 农田月银两消耗() + 伐木场月银两消耗() + 矿场月银两消耗();
     }
     public int 士兵银两消耗()
     {
-        int 士兵月银两消耗;
         // 29 soldiers cost 29/10*3 = 6 silver.
-        士兵月银两消耗 = 玩家.士兵数 / 10 * 3;
-        return 士兵月银两消耗;
+        return 玩家.士兵数 / 10 * 3;
     }
     public int 民居月银两消耗()
     {
-        int 建筑月银两消耗;
-        建筑月银两消耗 = 玩家.民居当前等级 *2;
-        return 建筑月银两消耗;
+        return 玩家.民居当前等级 *2;
     }
     public int 农田月银两消耗()
     {
-        int 建筑月银两消耗;
-        建筑月银两消耗 = 玩家.农田当前等级 ;
-        return 建筑月银两消耗;
+        return 玩家.农田当前等级;
     }
     public int 伐木场月银两消耗()
     {
-        int 建筑月银两消耗;
-        建筑月银两消耗 = 玩家.伐木场当前等级 ;
-        return 建筑月银两消耗;
+        return 玩家.伐木场当前等级;
     }
     public int 矿场月银两消耗()
     {
-        int 建筑月银两消耗;
-        建筑月银两消耗 = 玩家.矿场当前等级 * 17;
-        return 建筑月银两消耗;
+        return 玩家.矿场当前等级 * 17;
     }
 
 
@@ -179,9 +159,7 @@ public class 下一回合 : MonoBehaviour
 
     public int 回合食物结算()
     {
-        int 食物结算;
-        食物结算 = 回合食物收入() - 回合食物消耗();
-        return 食物结算;
+        return 回合食物收入() - 回合食物消耗();
     }
     public int 回合食物收入()
     {
@@ -196,38 +174,28 @@ public class 下一回合 : MonoBehaviour
     }
     public int 农田年收入食物数()
     {
-        int 农田食物;
         // Level 2 farms yield 408 food at harvest.
-        农田食物=玩家.农田当前等级 * 204;
-        return 农田食物;
+        return 玩家.农田当前等级 * 204;
     }
     public int 回合食物消耗()
     {
-        int 食物消耗=0;
         // Each building costs food equal to its level, plus one per 10 people and per 10 soldiers,
         // rounded down.
-        食物消耗 += 玩家.市场当前等级+玩家.伐木场当前等级+玩家.农田当前等级+玩家.矿场当前等级 + 民居人口消耗食物数() + 士兵食物消耗();
-        return 食物消耗;
+        return 玩家.市场当前等级+玩家.伐木场当前等级+玩家.农田当前等级+玩家.矿场当前等级 + 民居人口消耗食物数() + 士兵食物消耗();
     }
     public int 民居人口消耗食物数()
     {
-        int 民居食物数;
-        民居食物数 = 玩家.人口数 / 10;
-        return 民居食物数;
+        return 玩家.人口数 / 10;
     }
     public int 士兵食物消耗()
     {
-        int 士兵食物数;
-        士兵食物数 = 玩家.士兵数 / 10;
-        return 士兵食物数;
+        return 玩家.士兵数 / 10;
     }
 
     public int 回合木材结算()
     {
         
-        int 木材结算;
-        木材结算 = 回合木材收入() - 回合木材消耗();
-        return 木材结算;
+        return 回合木材收入() - 回合木材消耗();
     }
     public int 回合木材收入()
     {
@@ -243,20 +211,16 @@ public class 下一回合 : MonoBehaviour
     }
     public int 伐木场收入数()
     {
-        int 伐木场收入;
-        伐木场收入 =玩家.伐木场当前等级 * 12;
-        return 伐木场收入;
+        return 玩家.伐木场当前等级 * 12;
     }
     public int 回合木材消耗()
     {
-        int 木材消耗 = 0;
-        return 木材消耗;
+        return 0;
     }
 
     public int 回合矿物结算()
     {
-        int 矿物结算 = 回合矿物收入() - 回合矿物消耗();
-        return 矿物结算;
+        return 回合矿物收入() - 回合矿物消耗();
     }
     public int 回合矿物收入()
     {
@@ -273,21 +237,15 @@ public class 下一回合 : MonoBehaviour
     }
     public int 矿场收入数()
     {
-        int 矿场收入;
-        矿场收入 = 玩家.矿场当前等级 * 9;
-        return 矿场收入;
+        return 玩家.矿场当前等级 * 9;
     }
     public int 回合矿物消耗()
     {
-        int 矿物消耗 = 0;
-        矿物消耗 += 士兵矿物消耗();
-        return 矿物消耗;
+        return 士兵矿物消耗();
     }
     public int 士兵矿物消耗()
     {
-        int 士兵矿物消耗;
-        士兵矿物消耗 = 玩家.士兵数 / 10;
-        return 士兵矿物消耗;
+        return 玩家.士兵数 / 10;
     }
 
     /// <summary>
